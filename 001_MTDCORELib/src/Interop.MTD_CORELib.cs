@@ -932,6 +932,28 @@ namespace MTD_CORELib
             m_ConnectionPointContainer = ((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)(container));
         }
         
+        /// <summary>
+        /// Ends the connection: unadvises every helper still listed, releases the connection point
+        /// and nulls both fields. Does nothing while no connection point is held.
+        /// </summary>
+        public void Finalize()
+        {
+            lock(this)
+            {
+                if ((this.m_ConnectionPoint == null))
+                {
+                    return;
+                }
+                foreach (MTD_CORELib._IMTDEvents_SinkHelper tmpSink in this.m_aEventSinkHelpers)
+                {
+                    this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
+                }
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                this.m_ConnectionPoint = null;
+                this.m_aEventSinkHelpers = null;
+            }
+        }
+        
         public void Dispose()
         {
             this.Finalize();

@@ -116,6 +116,41 @@ namespace MTDSETUPLib
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.BStr)]
 		public virtual extern string EnumeratePrinters();
+
+		public virtual extern event _IMTDSetupEvents_OnProgressEventHandler OnProgress;
+
+		public virtual extern event _IMTDSetupEvents_OnErrorEventHandler OnError;
+
+		public virtual extern event _IMTDSetupEvents_OnWarningEventHandler OnWarning;
+
+		public virtual extern event _IMTDSetupEvents_OnQuestionEventHandler OnQuestion;
+	}
+
+	/// <summary>
+	/// Coclass interface: `new MTDSetup()` creates an MTDSetupClass.
+	/// </summary>
+	[Guid("0E5DBB49-C81F-4216-B9FD-A49B4B9CEC94")]
+	[CoClass(typeof(MTDSetupClass))]
+	[ComImport]
+	public interface MTDSetup : IMTDSetup, _IMTDSetupEvents_Event
+	{
+	}
+
+	/// <summary>
+	/// The COM runtime reads ComEventInterface to create _IMTDSetupEvents_EventProvider over a
+	/// setup object and forwards each add and remove to it.
+	/// </summary>
+	[ComEventInterface(typeof(_IMTDSetupEvents), typeof(_IMTDSetupEvents_EventProvider))]
+	[ComVisible(false)]
+	public interface _IMTDSetupEvents_Event
+	{
+		event _IMTDSetupEvents_OnProgressEventHandler OnProgress;
+
+		event _IMTDSetupEvents_OnErrorEventHandler OnError;
+
+		event _IMTDSetupEvents_OnWarningEventHandler OnWarning;
+
+		event _IMTDSetupEvents_OnQuestionEventHandler OnQuestion;
 	}
 
 	/// <summary>
@@ -455,6 +490,28 @@ namespace MTDSETUPLib
 						while (index < count);
 					}
 				}
+			}
+		}
+
+		/// <summary>
+		/// Ends the connection: unadvises every helper still listed, releases the connection point
+		/// and nulls both fields. Does nothing while no connection point is held.
+		/// </summary>
+		private void Cleanup()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+				{
+					return;
+				}
+				foreach (_IMTDSetupEvents_SinkHelper sinkHelper in m_aEventSinkHelpers)
+				{
+					m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
+				}
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+				m_ConnectionPoint = null;
+				m_aEventSinkHelpers = null;
 			}
 		}
 
