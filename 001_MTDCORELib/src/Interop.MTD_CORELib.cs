@@ -934,7 +934,8 @@ namespace MTD_CORELib
         
         /// <summary>
         /// Ends the connection: unadvises every helper still listed, releases the connection point
-        /// and nulls both fields. Does nothing while no connection point is held.
+        /// and nulls both fields. Does nothing while no connection point is held. A plain method that
+        /// Dispose calls, not object.Finalize; the COM runtime disposes the provider on release.
         /// </summary>
         public void Finalize()
         {
