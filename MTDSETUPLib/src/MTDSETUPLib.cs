@@ -181,29 +181,29 @@ namespace MTDSETUPLib
 			m_OnQuestionDelegate = null;
 		}
 
-		public void OnProgress(int a)
+		public void OnProgress(int percents)
 		{
 			if (m_OnProgressDelegate != null)
 			{
-				m_OnProgressDelegate(a);
+				m_OnProgressDelegate(percents);
 				return;
 			}
 		}
 
-		public void OnError(int a, string b)
+		public void OnError(int code, string text)
 		{
 			if (m_OnErrorDelegate != null)
 			{
-				m_OnErrorDelegate(a, b);
+				m_OnErrorDelegate(code, text);
 				return;
 			}
 		}
 
-		public void OnWarning(int a, string b)
+		public void OnWarning(int code, string text)
 		{
 			if (m_OnWarningDelegate != null)
 			{
-				m_OnWarningDelegate(a, b);
+				m_OnWarningDelegate(code, text);
 				return;
 			}
 		}
@@ -211,11 +211,11 @@ namespace MTDSETUPLib
 		/// <summary>
 		/// A helper registered for another event answers 0 to every question.
 		/// </summary>
-		public int OnQuestion(string a)
+		public int OnQuestion(string text)
 		{
 			if (m_OnQuestionDelegate != null)
 			{
-				return m_OnQuestionDelegate(a);
+				return m_OnQuestionDelegate(text);
 			}
 			return 0;
 		}

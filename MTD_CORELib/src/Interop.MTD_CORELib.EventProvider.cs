@@ -61,20 +61,20 @@ namespace MTD_CORELib
             }
         }
         
-        public void OnError(int a, string b)
+        public void OnError(int error_code, string message)
         {
             if ((this.m_OnErrorDelegate != null))
             {
-                this.m_OnErrorDelegate(a, b);
+                this.m_OnErrorDelegate(error_code, message);
                 return;
             }
         }
         
-        public void OnPageRendered(int a)
+        public void OnPageRendered(int page_id)
         {
             if ((this.m_OnPageRenderedDelegate != null))
             {
-                this.m_OnPageRenderedDelegate(a);
+                this.m_OnPageRenderedDelegate(page_id);
                 return;
             }
         }
@@ -88,11 +88,11 @@ namespace MTD_CORELib
             }
         }
         
-        public void OnProgress(string a, int b)
+        public void OnProgress(string plugin_name, int value)
         {
             if ((this.m_OnProgressDelegate != null))
             {
-                this.m_OnProgressDelegate(a, b);
+                this.m_OnProgressDelegate(plugin_name, value);
                 return;
             }
         }
@@ -115,47 +115,47 @@ namespace MTD_CORELib
             }
         }
         
-        public void OnSavingEvent(int a)
+        public void OnSavingEvent(int @event)
         {
             if ((this.m_OnSavingEventDelegate != null))
             {
-                this.m_OnSavingEventDelegate(a);
+                this.m_OnSavingEventDelegate(@event);
                 return;
             }
         }
         
-        public void OnPageSaving(int a)
+        public void OnPageSaving(int page_id)
         {
             if ((this.m_OnPageSavingDelegate != null))
             {
-                this.m_OnPageSavingDelegate(a);
+                this.m_OnPageSavingDelegate(page_id);
                 return;
             }
         }
         
-        public void OnAddRemovePrinter(int a)
+        public void OnAddRemovePrinter(int mtd_printer)
         {
             if ((this.m_OnAddRemovePrinterDelegate != null))
             {
-                this.m_OnAddRemovePrinterDelegate(a);
+                this.m_OnAddRemovePrinterDelegate(mtd_printer);
                 return;
             }
         }
         
-        public void OnSettingChanged(string a, string b, object c)
+        public void OnSettingChanged(string target, string param, object newVal)
         {
             if ((this.m_OnSettingChangedDelegate != null))
             {
-                this.m_OnSettingChangedDelegate(a, b, c);
+                this.m_OnSettingChangedDelegate(target, param, newVal);
                 return;
             }
         }
         
-        public void OnSettingChangeFailed(string a, string b)
+        public void OnSettingChangeFailed(string target, string param)
         {
             if ((this.m_OnSettingChangeFailedDelegate != null))
             {
-                this.m_OnSettingChangeFailedDelegate(a, b);
+                this.m_OnSettingChangeFailedDelegate(target, param);
                 return;
             }
         }
