@@ -262,7 +262,7 @@ namespace MTDSETUPLib
 				70
 			});
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)(object)pCP;
+			m_ConnectionPoint = pCP;
 			// The list is created together with the connection point, and both are nulled together
 			// when the last helper is removed.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -284,10 +284,10 @@ namespace MTDSETUPLib
 					int dwCookie = 0;
 					// If Advise throws, the helper is never added to the list, so no cookie is
 					// left to unadvise.
-					m_ConnectionPoint.Advise(RuntimeHelpers.GetObjectValue(sinkHelper), out dwCookie);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 					sinkHelper.m_dwCookie = dwCookie;
 					sinkHelper.m_OnProgressDelegate = value;
-					m_aEventSinkHelpers.Add(RuntimeHelpers.GetObjectValue(sinkHelper));
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -308,7 +308,7 @@ namespace MTDSETUPLib
 						do
 						{
 							_IMTDSetupEvents_SinkHelper sinkHelper = (_IMTDSetupEvents_SinkHelper)m_aEventSinkHelpers[index];
-							if (sinkHelper.m_OnProgressDelegate != null && (sinkHelper.m_OnProgressDelegate.Equals(value) ? true : false))
+							if (sinkHelper.m_OnProgressDelegate != null && sinkHelper.m_OnProgressDelegate.Equals(value))
 							{
 								m_aEventSinkHelpers.RemoveAt(index);
 								// The cookie returned by Advise is the only handle that detaches
@@ -346,10 +346,10 @@ namespace MTDSETUPLib
 					}
 					_IMTDSetupEvents_SinkHelper sinkHelper = new _IMTDSetupEvents_SinkHelper();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(RuntimeHelpers.GetObjectValue(sinkHelper), out dwCookie);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 					sinkHelper.m_dwCookie = dwCookie;
 					sinkHelper.m_OnErrorDelegate = value;
-					m_aEventSinkHelpers.Add(RuntimeHelpers.GetObjectValue(sinkHelper));
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -367,7 +367,7 @@ namespace MTDSETUPLib
 						do
 						{
 							_IMTDSetupEvents_SinkHelper sinkHelper = (_IMTDSetupEvents_SinkHelper)m_aEventSinkHelpers[index];
-							if (sinkHelper.m_OnErrorDelegate != null && (sinkHelper.m_OnErrorDelegate.Equals(value) ? true : false))
+							if (sinkHelper.m_OnErrorDelegate != null && sinkHelper.m_OnErrorDelegate.Equals(value))
 							{
 								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -399,10 +399,10 @@ namespace MTDSETUPLib
 					}
 					_IMTDSetupEvents_SinkHelper sinkHelper = new _IMTDSetupEvents_SinkHelper();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(RuntimeHelpers.GetObjectValue(sinkHelper), out dwCookie);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 					sinkHelper.m_dwCookie = dwCookie;
 					sinkHelper.m_OnWarningDelegate = value;
-					m_aEventSinkHelpers.Add(RuntimeHelpers.GetObjectValue(sinkHelper));
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -420,7 +420,7 @@ namespace MTDSETUPLib
 						do
 						{
 							_IMTDSetupEvents_SinkHelper sinkHelper = (_IMTDSetupEvents_SinkHelper)m_aEventSinkHelpers[index];
-							if (sinkHelper.m_OnWarningDelegate != null && (sinkHelper.m_OnWarningDelegate.Equals(value) ? true : false))
+							if (sinkHelper.m_OnWarningDelegate != null && sinkHelper.m_OnWarningDelegate.Equals(value))
 							{
 								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);
@@ -452,10 +452,10 @@ namespace MTDSETUPLib
 					}
 					_IMTDSetupEvents_SinkHelper sinkHelper = new _IMTDSetupEvents_SinkHelper();
 					int dwCookie = 0;
-					m_ConnectionPoint.Advise(RuntimeHelpers.GetObjectValue(sinkHelper), out dwCookie);
+					m_ConnectionPoint.Advise(sinkHelper, out dwCookie);
 					sinkHelper.m_dwCookie = dwCookie;
 					sinkHelper.m_OnQuestionDelegate = value;
-					m_aEventSinkHelpers.Add(RuntimeHelpers.GetObjectValue(sinkHelper));
+					m_aEventSinkHelpers.Add(sinkHelper);
 				}
 			}
 			remove
@@ -473,7 +473,7 @@ namespace MTDSETUPLib
 						do
 						{
 							_IMTDSetupEvents_SinkHelper sinkHelper = (_IMTDSetupEvents_SinkHelper)m_aEventSinkHelpers[index];
-							if (sinkHelper.m_OnQuestionDelegate != null && (sinkHelper.m_OnQuestionDelegate.Equals(value) ? true : false))
+							if (sinkHelper.m_OnQuestionDelegate != null && sinkHelper.m_OnQuestionDelegate.Equals(value))
 							{
 								m_aEventSinkHelpers.RemoveAt(index);
 								m_ConnectionPoint.Unadvise(sinkHelper.m_dwCookie);

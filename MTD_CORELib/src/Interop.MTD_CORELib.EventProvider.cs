@@ -229,7 +229,7 @@ namespace MTD_CORELib
                         68});
             // Find the connection point.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tmpConnectionPoint));
+            this.m_ConnectionPoint = tmpConnectionPoint;
             // The list is created only here, so it is non-null exactly while m_ConnectionPoint is.
             // A failure in FindConnectionPoint leaves both unset.
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -290,9 +290,8 @@ namespace MTD_CORELib
                     // anew from the same method still matches. Helpers added for other events have
                     // a null field here and are skipped. A null or unknown value matches nothing,
                     // and the call returns without change.
-                    if ((((tmpSink.m_OnStartJobDelegate != null) 
-                                && tmpSink.m_OnStartJobDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnStartJobDelegate != null) 
+                                && tmpSink.m_OnStartJobDelegate.Equals(value)))
                     {
                         // Only the first matching helper is removed. The loop always breaks after
                         // a removal, since the list is now one shorter than tmpCount and later
@@ -354,9 +353,8 @@ namespace MTD_CORELib
                 for (System.Int32 i = 0; (i < tmpCount); i = (i + 1))
                 {
                     MTD_CORELib._IMTDEvents_SinkHelper tmpSink = ((MTD_CORELib._IMTDEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                    if ((((tmpSink.m_OnErrorDelegate != null) 
-                                && tmpSink.m_OnErrorDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnErrorDelegate != null) 
+                                && tmpSink.m_OnErrorDelegate.Equals(value)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
@@ -409,9 +407,8 @@ namespace MTD_CORELib
                 for (System.Int32 i = 0; (i < tmpCount); i = (i + 1))
                 {
                     MTD_CORELib._IMTDEvents_SinkHelper tmpSink = ((MTD_CORELib._IMTDEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                    if ((((tmpSink.m_OnPageRenderedDelegate != null) 
-                                && tmpSink.m_OnPageRenderedDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnPageRenderedDelegate != null) 
+                                && tmpSink.m_OnPageRenderedDelegate.Equals(value)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
@@ -464,9 +461,8 @@ namespace MTD_CORELib
                 for (System.Int32 i = 0; (i < tmpCount); i = (i + 1))
                 {
                     MTD_CORELib._IMTDEvents_SinkHelper tmpSink = ((MTD_CORELib._IMTDEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                    if ((((tmpSink.m_OnAllPagesRenderedDelegate != null) 
-                                && tmpSink.m_OnAllPagesRenderedDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnAllPagesRenderedDelegate != null) 
+                                && tmpSink.m_OnAllPagesRenderedDelegate.Equals(value)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
@@ -519,9 +515,8 @@ namespace MTD_CORELib
                 for (System.Int32 i = 0; (i < tmpCount); i = (i + 1))
                 {
                     MTD_CORELib._IMTDEvents_SinkHelper tmpSink = ((MTD_CORELib._IMTDEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                    if ((((tmpSink.m_OnProgressDelegate != null) 
-                                && tmpSink.m_OnProgressDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnProgressDelegate != null) 
+                                && tmpSink.m_OnProgressDelegate.Equals(value)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
@@ -574,9 +569,8 @@ namespace MTD_CORELib
                 for (System.Int32 i = 0; (i < tmpCount); i = (i + 1))
                 {
                     MTD_CORELib._IMTDEvents_SinkHelper tmpSink = ((MTD_CORELib._IMTDEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                    if ((((tmpSink.m_OnUnloadDelegate != null) 
-                                && tmpSink.m_OnUnloadDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnUnloadDelegate != null) 
+                                && tmpSink.m_OnUnloadDelegate.Equals(value)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
@@ -629,9 +623,8 @@ namespace MTD_CORELib
                 for (System.Int32 i = 0; (i < tmpCount); i = (i + 1))
                 {
                     MTD_CORELib._IMTDEvents_SinkHelper tmpSink = ((MTD_CORELib._IMTDEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                    if ((((tmpSink.m_OnCancelJobDelegate != null) 
-                                && tmpSink.m_OnCancelJobDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnCancelJobDelegate != null) 
+                                && tmpSink.m_OnCancelJobDelegate.Equals(value)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
@@ -684,9 +677,8 @@ namespace MTD_CORELib
                 for (System.Int32 i = 0; (i < tmpCount); i = (i + 1))
                 {
                     MTD_CORELib._IMTDEvents_SinkHelper tmpSink = ((MTD_CORELib._IMTDEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                    if ((((tmpSink.m_OnSavingEventDelegate != null) 
-                                && tmpSink.m_OnSavingEventDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnSavingEventDelegate != null) 
+                                && tmpSink.m_OnSavingEventDelegate.Equals(value)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
@@ -739,9 +731,8 @@ namespace MTD_CORELib
                 for (System.Int32 i = 0; (i < tmpCount); i = (i + 1))
                 {
                     MTD_CORELib._IMTDEvents_SinkHelper tmpSink = ((MTD_CORELib._IMTDEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                    if ((((tmpSink.m_OnPageSavingDelegate != null) 
-                                && tmpSink.m_OnPageSavingDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnPageSavingDelegate != null) 
+                                && tmpSink.m_OnPageSavingDelegate.Equals(value)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
@@ -794,9 +785,8 @@ namespace MTD_CORELib
                 for (System.Int32 i = 0; (i < tmpCount); i = (i + 1))
                 {
                     MTD_CORELib._IMTDEvents_SinkHelper tmpSink = ((MTD_CORELib._IMTDEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                    if ((((tmpSink.m_OnAddRemovePrinterDelegate != null) 
-                                && tmpSink.m_OnAddRemovePrinterDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnAddRemovePrinterDelegate != null) 
+                                && tmpSink.m_OnAddRemovePrinterDelegate.Equals(value)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
@@ -849,9 +839,8 @@ namespace MTD_CORELib
                 for (System.Int32 i = 0; (i < tmpCount); i = (i + 1))
                 {
                     MTD_CORELib._IMTDEvents_SinkHelper tmpSink = ((MTD_CORELib._IMTDEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                    if ((((tmpSink.m_OnSettingChangedDelegate != null) 
-                                && tmpSink.m_OnSettingChangedDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnSettingChangedDelegate != null) 
+                                && tmpSink.m_OnSettingChangedDelegate.Equals(value)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
@@ -904,9 +893,8 @@ namespace MTD_CORELib
                 for (System.Int32 i = 0; (i < tmpCount); i = (i + 1))
                 {
                     MTD_CORELib._IMTDEvents_SinkHelper tmpSink = ((MTD_CORELib._IMTDEvents_SinkHelper)(this.m_aEventSinkHelpers[i]));
-                    if ((((tmpSink.m_OnSettingChangeFailedDelegate != null) 
-                                && tmpSink.m_OnSettingChangeFailedDelegate.Equals(value)) 
-                                == true))
+                    if (((tmpSink.m_OnSettingChangeFailedDelegate != null) 
+                                && tmpSink.m_OnSettingChangeFailedDelegate.Equals(value)))
                     {
                         this.m_aEventSinkHelpers.RemoveAt(i);
                         this.m_ConnectionPoint.Unadvise(tmpSink.m_dwCookie);
