@@ -242,25 +242,7 @@ namespace MTDSETUPLib
 		{
 			System.Runtime.InteropServices.ComTypes.IConnectionPoint pCP = null;
 			// This is the interface id handed to FindConnectionPoint.
-			Guid riid = new Guid(new byte[16]
-			{
-				154,
-				11,
-				126,
-				33,
-				161,
-				183,
-				125,
-				75,
-				136,
-				173,
-				22,
-				19,
-				107,
-				48,
-				127,
-				70
-			});
+			Guid riid = typeof(_IMTDSetupEvents).GUID;
 			m_ConnectionPointContainer.FindConnectionPoint(ref riid, out pCP);
 			m_ConnectionPoint = pCP;
 			// The list is created together with the connection point, and both are nulled together

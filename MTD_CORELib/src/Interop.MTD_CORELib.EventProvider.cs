@@ -208,25 +208,8 @@ namespace MTD_CORELib
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tmpConnectionPoint = null;
-            // IID passed to FindConnectionPoint to select the event interface; the Guid
-            // constructor requires exactly 16 bytes.
-            System.Guid tmpIID = new System.Guid(new byte[] {
-                        6,
-                        91,
-                        174,
-                        118,
-                        9,
-                        133,
-                        106,
-                        75,
-                        186,
-                        240,
-                        88,
-                        223,
-                        218,
-                        24,
-                        61,
-                        68});
+            // IID passed to FindConnectionPoint to select the event interface.
+            System.Guid tmpIID = typeof(MTD_CORELib._IMTDEvents).GUID;
             // Find the connection point.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref tmpIID, out tmpConnectionPoint);
             this.m_ConnectionPoint = tmpConnectionPoint;
